@@ -42,10 +42,9 @@ namespace GaussCalculateLibrary
             try
             {
                 IGeometry g = pGeometry;
-                // A geometry whose centre sits exactly on a zone edge matches no zone, as both
-                // bounds are strict, and throws.
+                // A centre exactly on a zone edge belongs to the zone east of it (zone = round(L / 3)).
                 double Lon0 = (pGeometry.Envelope.XMin + pGeometry.Envelope.XMax) / 2;
-                CoordinateReferenceMapping referenceMapping = CoordinateHelper.ListCoordinateReference.FirstOrDefault(x =>  x.MinX< Lon0 && x.MaxX > Lon0);
+                CoordinateReferenceMapping referenceMapping = CoordinateHelper.ListCoordinateReference.FirstOrDefault(x =>  x.MinX <= Lon0 && x.MaxX > Lon0);
                 if (referenceMapping==null)
                 {
                     throw new Exception("计算椭球面积时未找到图形球面坐标参考对应的投影坐标参考信息");
@@ -161,7 +160,7 @@ namespace GaussCalculateLibrary
             }
             finally
             {
-                if (m_spatialReferenceFactory2 != null)
+                if (m_spatialReferenceFactory2 != null && Marshal.IsComObject(m_spatialReferenceFactory2))
                 {
                     // Releases the COM factory each call so it is not held until finalization.
                     Marshal.ReleaseComObject((object)m_spatialReferenceFactory2);
