@@ -13,8 +13,7 @@ namespace GaussCalculateLibrary
 
             //短轴长度:6356863.018773
             aRadius = new decimal(6378245.0);
-            // The k0..k4 constants are not overridden, so this ellipsoid keeps the base class
-            // defaults.
+            // Initialization sets the k0..k4 constants of this ellipsoid.
             bRadius = new decimal(6356863.018773);
             // 椭圆扁率
             ParaAF = (decimal)1 / (decimal)298.3;
@@ -40,6 +39,13 @@ namespace GaussCalculateLibrary
             ParamD = (decimal)1.0 / 112 * ParaE1 * ParaE1 * ParaE1 + (decimal)5.0 / 256 * ParaE1 * ParaE1 * ParaE1 * ParaE1;
 
             ParamE = (decimal)5.0 / 2304 * ParaE1 * ParaE1 * ParaE1 * ParaE1;
+
+            // Footpoint-latitude constants for this ellipsoid, replacing the base defaults (Xian80's).
+            k0 = new decimal(0.000000157046064121882);
+            k1 = new decimal(0.00505177390258191);
+            k2 = new decimal(0.0000298386815065019);
+            k3 = new decimal(0.000000241522084454891);
+            k4 = new decimal(0.00000000222112987955659);
         }
     }
 }

@@ -25,8 +25,7 @@ namespace GaussCalculateLibrary
             //椭球第二偏心率平方
             ParaE2 = new decimal(0.00673949674227);
 
-            // The k0..k4 constants are not overridden, so the base class defaults are used for the
-            // footpoint latitude.
+            // Initialization also sets the k0..k4 constants of the footpoint latitude.
             Initialization();
         }
 
@@ -47,6 +46,12 @@ namespace GaussCalculateLibrary
 
             ParamE = (decimal)5.0 / 2304 * ParaE1 * ParaE1 * ParaE1 * ParaE1;
 
+            // Footpoint-latitude constants for this ellipsoid, replacing the base defaults (Xian80's).
+            k0 = new decimal(0.000000157048761140665);
+            k1 = new decimal(0.00505250172073010);
+            k2 = new decimal(0.0000298472892975780);
+            k3 = new decimal(0.000000241626659533591);
+            k4 = new decimal(0.00000000222241227046990);
         }
 
     }
