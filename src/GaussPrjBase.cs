@@ -45,7 +45,7 @@ namespace GaussCalculateLibrary
             decimal tmpArea = 0M;
             decimal sum = 0M;
             decimal dBH = 0M; //地图分带（带号*100万）
-            string sBH = "0"; //获取地图分带
+            string sBH = ""; //获取地图分带
             ISpatialReference tmpSpatialReference = pGeometry.SpatialReference; 
             // Returns -1 as a sentinel for a missing, unknown or geographic reference, since these
             // areas need projected metres.
@@ -83,9 +83,8 @@ namespace GaussCalculateLibrary
                         {
                             try
                             {
-                                // sBH stays "0" when the false easting has no prefix, so the zone
-                                // is 0 and is not read from the coordinate; the fallback only runs
-                                // if the text fails to convert.
+                                // sBH stays empty when the false easting has no prefix, so the
+                                // conversion fails and the zone is read from the point below.
                                 dBH = System.Convert.ToDecimal(sBH);
                             }
                             catch
@@ -298,12 +297,12 @@ namespace GaussCalculateLibrary
                 IPoint currPt = null;
                 IPoint nextPt = null;
                 int iPointCount = PointCollection.PointCount;
-                // Coordinates are rounded to 3 places before TFArea.
+                // Coordinates are rounded to 3 places; TFArea takes the latitudes in radians.
                 for (int l = 0; l < iPointCount - 1; l++)
                 {
                     currPt = PointCollection.get_Point(l);
                     nextPt = PointCollection.get_Point(l + 1);
-                    sum += TFArea(System.Convert.ToDecimal(currPt.Y).RoundWithZero(3), System.Convert.ToDecimal(currPt.X).RoundWithZero(3), System.Convert.ToDecimal(nextPt.Y).RoundWithZero(3), System.Convert.ToDecimal(nextPt.X).RoundWithZero(3));
+                    sum += TFArea(TransDegreeToArc(System.Convert.ToDecimal(currPt.Y).RoundWithZero(3)), System.Convert.ToDecimal(currPt.X).RoundWithZero(3), TransDegreeToArc(System.Convert.ToDecimal(nextPt.Y).RoundWithZero(3)), System.Convert.ToDecimal(nextPt.X).RoundWithZero(3));
                 }
                 return sum;
             }

@@ -68,7 +68,7 @@ namespace GaussCalculateLibrary
 
                 decimal TearArea = 0;
 
-                string TearAreaOffset = "0";
+                string TearAreaOffset = "";
 
                 ISpatialReference pSpatialReference = pGeometry.SpatialReference;
                 // Missing, unknown or geographic references return -1 rather than throwing. The
@@ -121,9 +121,9 @@ namespace GaussCalculateLibrary
                             {
                                 try
                                 {
-                                    // The zone comes from the false easting. TearAreaOffset starts
-                                    // as "0", so this parse normally succeeds and yields 0 when
-                                    // the false easting has no prefix.
+                                    // The zone comes from the false easting. TearAreaOffset stays
+                                    // empty when the false easting has no prefix, so this parse
+                                    // fails and the zone is read from the point below.
                                     TearArea = Convert.ToDecimal(TearAreaOffset);
                                 }
                                 catch
