@@ -108,7 +108,7 @@ namespace GaussCalculateLibrary
                 {
                     pBeforPoint = PointCollection.get_Point(j);
                     ApAfterP = PointCollection.get_Point(j + 1);
-                    TAreaAll += TrapeziaAreawWithPoint(Convert.ToDecimal(pBeforPoint.X), Convert.ToDecimal(pBeforPoint.Y), Convert.ToDecimal(ApAfterP.X), Convert.ToDecimal(ApAfterP.Y));
+                    TAreaAll += TrapeziaAreawWithPoint(Convert.ToDecimal(pBeforPoint.Y), Convert.ToDecimal(pBeforPoint.X), Convert.ToDecimal(ApAfterP.Y), Convert.ToDecimal(ApAfterP.X));
                 }
                 return TAreaAll;
             }
