@@ -7,7 +7,7 @@ namespace GaussCalculateLibrary
     {
         /// <summary>
         /// Cached zone table, built once on first read and shared by every caller; the build is not
-        /// locked, so concurrent first reads may each build a list.
+        /// locked, so concurrent first reads may each build a list, each whole before it is shared.
         /// </summary>
         private static List<CoordinateReferenceMapping> _ListCoordinateReference;
         /// <summary>
@@ -33,7 +33,7 @@ namespace GaussCalculateLibrary
                 {
                     return _ListCoordinateReference;
                 }
-                _ListCoordinateReference = new List<CoordinateReferenceMapping>();
+                List<CoordinateReferenceMapping> tmpListCoordinateReference = new List<CoordinateReferenceMapping>();
                 int WKIDkey = 0;
                 // The loop bound 46 is exclusive, so the last meridian is 45 * 3 = 135.
                 for (int CentralMeridian = 25; CentralMeridian < 46; CentralMeridian++)
@@ -46,9 +46,10 @@ namespace GaussCalculateLibrary
                         DK = 3
                     };
                     WKIDkey++;
-                    _ListCoordinateReference.Add(coordinateReferenceMapping);
+                    tmpListCoordinateReference.Add(coordinateReferenceMapping);
                     #endregion
                 }
+                _ListCoordinateReference = tmpListCoordinateReference;
             }
             catch (Exception ex)
             {

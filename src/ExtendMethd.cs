@@ -56,9 +56,13 @@ namespace GaussCalculateLibrary
             }
             var returnValue = value;
             // The text comes from the current culture; with a comma separator no '.' is found and
-            // the value comes back unrounded, as it also does for whole numbers and for exponent
-            // forms such as 1E-05.
+            // the value comes back unrounded, as it also does for whole numbers. Exponent forms
+            // such as 1.2655E-05 are written out in full, 0.000012655, before the count.
             var strValue = value.ToString();
+            if (strValue.Contains("E-"))
+            {
+                strValue = decimal.Parse(strValue, System.Globalization.NumberStyles.Float).ToString();
+            }
             var flag = 0;
             for (int i = 0; i < strValue.Length; i++)
             {
@@ -96,6 +100,11 @@ namespace GaussCalculateLibrary
             }
             var returnValue = value;
             var strValue = value.ToString();
+            if (strValue.Contains("E-"))
+            {
+                // Written out in full, e.g. 1.2345E-05 as 0.000012345, so no exponent is cut off.
+                strValue = decimal.Parse(strValue, System.Globalization.NumberStyles.Float).ToString();
+            }
             var flag = 0;
             for (int i = 0; i < strValue.Length; i++)
             {

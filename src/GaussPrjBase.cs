@@ -47,9 +47,9 @@ namespace GaussCalculateLibrary
             decimal dBH = 0M; //地图分带（带号*100万）
             string sBH = ""; //获取地图分带
             ISpatialReference tmpSpatialReference = pGeometry.SpatialReference; 
-            // Returns -1 as a sentinel for a missing, unknown or geographic reference, since these
-            // areas need projected metres.
-            if (tmpSpatialReference == null || tmpSpatialReference is UnknownCoordinateSystemClass || tmpSpatialReference.Name.ToUpper() == "UNKNOWN" || tmpSpatialReference is GeographicCoordinateSystemClass)
+            // Returns -1 as a sentinel for a missing, unknown, geographic or other unprojected
+            // reference, since these areas need projected metres.
+            if (tmpSpatialReference == null || tmpSpatialReference is UnknownCoordinateSystemClass || tmpSpatialReference.Name.ToUpper() == "UNKNOWN" || tmpSpatialReference is GeographicCoordinateSystemClass || !(tmpSpatialReference is IProjectedCoordinateSystem))
             {//坐标系未知或地理坐标系统
                 return -1;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geometry;
 using GaussCalculateLibrary;
 using System.Runtime.InteropServices;
@@ -41,7 +42,8 @@ namespace GaussCalculateLibrary
         {
             try
             {
-                IGeometry g = pGeometry;
+                // A copy is projected, so the caller's geometry keeps its degrees.
+                IGeometry g = (pGeometry as IClone).Clone() as IGeometry;
                 // A centre exactly on a zone edge belongs to the zone east of it (zone = round(L / 3)).
                 double Lon0 = (pGeometry.Envelope.XMin + pGeometry.Envelope.XMax) / 2;
                 CoordinateReferenceMapping referenceMapping = CoordinateHelper.ListCoordinateReference.FirstOrDefault(x =>  x.MinX <= Lon0 && x.MaxX > Lon0);

@@ -52,10 +52,11 @@ namespace GaussCalculateLibrary
                 // 椭球面积
                 decimal subArea = 0M;// 椭球面积
                 ISpatialReference pProjectedCoordinateSystem = pGeometry.SpatialReference;
-                // Returns -1 as a sentinel for a missing, unknown or geographic spatial reference.
-                // Callers must test for it, because a real area is never negative after Math.Abs.
+                // Returns -1 as a sentinel for a missing, unknown or projected spatial reference, as
+                // the points are read as degrees of longitude and latitude. Callers must test for it,
+                // because a real area is never negative after Math.Abs.
                 if (pProjectedCoordinateSystem == null || pProjectedCoordinateSystem is UnknownCoordinateSystemClass ||
-                    pProjectedCoordinateSystem.Name.ToUpper() == "UNKNOWN" || pProjectedCoordinateSystem is GeographicCoordinateSystemClass)
+                    pProjectedCoordinateSystem.Name.ToUpper() == "UNKNOWN" || pProjectedCoordinateSystem is IProjectedCoordinateSystem)
                     return -1;
                 //计算多部件
                 if (vPointColle != null)

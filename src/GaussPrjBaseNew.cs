@@ -71,17 +71,15 @@ namespace GaussCalculateLibrary
                 string TearAreaOffset = "";
 
                 ISpatialReference pSpatialReference = pGeometry.SpatialReference;
-                // Missing, unknown or geographic references return -1 rather than throwing. The
-                // strip formula needs projected metres, so callers must treat -1 as "not
-                // computed", not as an area.
+                // Missing, unknown, geographic or other unprojected references return -1 rather
+                // than throwing. The strip formula needs projected metres, so callers must treat -1
+                // as "not computed", not as an area.
                 if (pSpatialReference == null || pSpatialReference is UnknownCoordinateSystemClass ||
-                    pSpatialReference.Name.ToUpper() == "UNKNOWN" || pSpatialReference is GeographicCoordinateSystemClass)
+                    pSpatialReference.Name.ToUpper() == "UNKNOWN" || pSpatialReference is GeographicCoordinateSystemClass || !(pSpatialReference is IProjectedCoordinateSystem))
                 {
                     return -1;
                 }
-                // Anything that passed the check above is assumed to be projected. A reference
-                // that is none of the rejected kinds but not projected gives null here, and the
-                // next line throws.
+                // Anything that passed the check above is projected.
                 IProjectedCoordinateSystem pProjectedCoordinateSystem = pSpatialReference as IProjectedCoordinateSystem;
                 // 东伪偏移
                 double FalseEasting = pProjectedCoordinateSystem.FalseEasting;

@@ -2,6 +2,7 @@
 // polygon of rings, enough for GaussCalculateLibrary's callers.
 using System.Collections.Generic;
 using System.Linq;
+using ESRI.ArcGIS.esriSystem;
 
 namespace ESRI.ArcGIS.Geometry
 {
@@ -32,7 +33,7 @@ namespace ESRI.ArcGIS.Geometry
     /// <summary>
     /// A ring of points, in the order given; a closed ring repeats its first point at the end.
     /// </summary>
-    public class Ring : IGeometry, IPointCollection
+    public class Ring : IGeometry, IPointCollection, IClone
     {
         private List<IPoint> points;
 
@@ -51,6 +52,11 @@ namespace ESRI.ArcGIS.Geometry
             return points[index];
         }
 
+        public IClone Clone()
+        {
+            return new Ring(points.ToArray()) { SpatialReference = SpatialReference };
+        }
+
         public void Project(ISpatialReference newReferenceSystem)
         {
             ProjectedCoordinateSystemClass projected = (ProjectedCoordinateSystemClass)newReferenceSystem;
@@ -62,7 +68,7 @@ namespace ESRI.ArcGIS.Geometry
     /// <summary>
     /// A polygon made of rings.
     /// </summary>
-    public class Polygon : IGeometry, IGeometryCollection
+    public class Polygon : IGeometry, IGeometryCollection, IClone
     {
         private readonly List<Ring> rings;
 
@@ -79,6 +85,11 @@ namespace ESRI.ArcGIS.Geometry
         public IGeometry get_Geometry(int index)
         {
             return rings[index];
+        }
+
+        public IClone Clone()
+        {
+            return new Polygon(rings.Select(r => (Ring)r.Clone()).ToArray()) { SpatialReference = SpatialReference };
         }
 
         public void Project(ISpatialReference newReferenceSystem)

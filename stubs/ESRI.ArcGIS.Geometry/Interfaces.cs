@@ -61,3 +61,14 @@ namespace ESRI.ArcGIS.Geometry
         ISpatialReference CreateSpatialReference(int WKID);
     }
 }
+
+namespace ESRI.ArcGIS.esriSystem
+{
+    /// <summary>
+    /// An object that can copy itself; the geometries here give a copy with its own points.
+    /// </summary>
+    public interface IClone
+    {
+        IClone Clone();
+    }
+}

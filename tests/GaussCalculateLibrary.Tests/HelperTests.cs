@@ -25,6 +25,9 @@ namespace GaussCalculateLibrary.Tests
             Assert.Equal(0.00012m, 0.000123456m.RoundWithOutZero(2));
             Assert.Equal(0.00012, 0.000126456.RoundWithOutZeroNoRound(2));
             Assert.Equal(0.00012m, 0.000126456m.RoundWithOutZeroNoRound(2));
+            // Below 0.0001 the text of a double is an exponent form.
+            Assert.Equal(0.000013, 0.000012655.RoundWithOutZero(2));
+            Assert.Equal(0.000012, 0.000012655.RoundWithOutZeroNoRound(2));
             Assert.Equal(3m, 2.5m.RoundWithZero(0));
             Assert.Equal(3.0, 2.5.RoundWithZero(0));
             Assert.Equal(2.5m, 2.5m.RoundWithZero(-1));

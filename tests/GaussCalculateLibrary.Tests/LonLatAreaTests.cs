@@ -13,8 +13,11 @@ namespace GaussCalculateLibrary.Tests
         public void GeoFindsTheZoneProjectsAndMeasures()
         {
             ICoordinate coordinate = CoordinateFactory.CreateCoordinate(Spheroid.SphCGCS2000Geo);
+            Polygon cell = Shapes.LonLatPolygon(117, 39, 117.01, 39, 117.01, 39.01, 117, 39.01);
 
-            Assert.Equal(961620.3, coordinate.CalculateTerranArea(Shapes.LonLatPolygon(117, 39, 117.01, 39, 117.01, 39.01, 117, 39.01)), 0.1);
+            Assert.Equal(961620.3, coordinate.CalculateTerranArea(cell), 0.1);
+            // The caller's polygon keeps its degrees.
+            Assert.Equal(117, cell.Envelope.XMin);
             Assert.Equal(4746788, coordinate.CalculateTerranArea(Shapes.LonLatPolygon(116.40, 39.90, 116.43, 39.90, 116.43, 39.91, 116.41, 39.91, 116.41, 39.93, 116.40, 39.93)), 1.0);
             // Centred on the edge at 115.5°E: twice the width of the cell, twice its area.
             Assert.Equal(2 * 961620.33, coordinate.CalculateTerranArea(Shapes.LonLatPolygon(115.49, 39, 115.51, 39, 115.51, 39.01, 115.49, 39.01)), 1.0);
@@ -25,9 +28,11 @@ namespace GaussCalculateLibrary.Tests
         public void AreaStraightFromDegrees()
         {
             Ring cell = Shapes.Cell();
-            cell.SpatialReference = Shapes.Zone39();
+            cell.SpatialReference = new GeographicCoordinateSystemClass();
 
             Assert.Equal(961620.33, CoordinateFactory.CreateCoordinateGlod().CalculateTerranArea(cell), 0.1);
+            // Metres are not degrees.
+            Assert.Equal(-1, CoordinateFactory.CreateCoordinateGlod().CalculateTerranArea(Shapes.Square(39500000, Shapes.Zone39())));
             Assert.Equal(961620.33, (double)CoordinateFactory.CreateCoordinateGlod().CalcEllipseArea(cell), 0.1);
             Assert.Equal(-961620.33, (double)new SphCGCS2000().CalcTFArea(cell), 0.1);
             Assert.Equal(961620.33, (double)new SphCGCS2000Geo().CalcEllipseArea(cell), 0.1);
