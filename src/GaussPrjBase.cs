@@ -49,7 +49,7 @@ namespace GaussCalculateLibrary
             ISpatialReference tmpSpatialReference = pGeometry.SpatialReference; 
             // Returns -1 as a sentinel for a missing, unknown, geographic or other unprojected
             // reference, since these areas need projected metres.
-            if (tmpSpatialReference == null || tmpSpatialReference is UnknownCoordinateSystemClass || tmpSpatialReference.Name.ToUpper() == "UNKNOWN" || tmpSpatialReference is GeographicCoordinateSystemClass || !(tmpSpatialReference is IProjectedCoordinateSystem))
+            if (tmpSpatialReference == null || tmpSpatialReference is UnknownCoordinateSystemClass || tmpSpatialReference.Name.ToUpper() == "UNKNOWN" || !(tmpSpatialReference is IProjectedCoordinateSystem))
             {//坐标系未知或地理坐标系统
                 return -1;
             }

@@ -75,7 +75,7 @@ namespace GaussCalculateLibrary
                 // than throwing. The strip formula needs projected metres, so callers must treat -1
                 // as "not computed", not as an area.
                 if (pSpatialReference == null || pSpatialReference is UnknownCoordinateSystemClass ||
-                    pSpatialReference.Name.ToUpper() == "UNKNOWN" || pSpatialReference is GeographicCoordinateSystemClass || !(pSpatialReference is IProjectedCoordinateSystem))
+                    pSpatialReference.Name.ToUpper() == "UNKNOWN" || !(pSpatialReference is IProjectedCoordinateSystem))
                 {
                     return -1;
                 }

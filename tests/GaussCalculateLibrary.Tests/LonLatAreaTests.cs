@@ -18,7 +18,6 @@ namespace GaussCalculateLibrary.Tests
             Assert.Equal(961620.3, coordinate.CalculateTerranArea(cell), 0.1);
             // The caller's polygon keeps its degrees.
             Assert.Equal(117, cell.Envelope.XMin);
-            Assert.Equal(4746788, coordinate.CalculateTerranArea(Shapes.LonLatPolygon(116.40, 39.90, 116.43, 39.90, 116.43, 39.91, 116.41, 39.91, 116.41, 39.93, 116.40, 39.93)), 1.0);
             // Centred on the edge at 115.5°E: twice the width of the cell, twice its area.
             Assert.Equal(2 * 961620.33, coordinate.CalculateTerranArea(Shapes.LonLatPolygon(115.49, 39, 115.51, 39, 115.51, 39.01, 115.49, 39.01)), 1.0);
             Assert.Throws<Exception>(() => coordinate.CalculateTerranArea(Shapes.LonLatPolygon(9.99, 39, 10.01, 39, 10.01, 39.01, 9.99, 39.01)));

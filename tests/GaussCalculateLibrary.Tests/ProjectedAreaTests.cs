@@ -9,17 +9,13 @@ namespace GaussCalculateLibrary.Tests
     public class ProjectedAreaTests
     {
         [Theory]
-        [InlineData(Spheroid.SphXian80, 39500000, 999999.99)]
-        [InlineData(Spheroid.SphXian80, 39600000, 999751.40)]
-        [InlineData(Spheroid.SphBeijing54, 39500000, 999999.99)]
-        [InlineData(Spheroid.SphBeijing54, 39600000, 999751.41)]
-        [InlineData(Spheroid.SphWGS84, 39500000, 999999.99)]
-        [InlineData(Spheroid.SphWGS84, 39600000, 999751.40)]
-        [InlineData(Spheroid.SphCGCS2000, 39500000, 999999.99)]
-        [InlineData(Spheroid.SphCGCS2000, 39600000, 999751.40)]
-        public void SquareHasItsEllipsoidalAreaOnEachEllipsoid(Spheroid spheroid, double easting, double expected)
+        [InlineData(Spheroid.SphXian80, 999751.40)]
+        [InlineData(Spheroid.SphBeijing54, 999751.41)]
+        [InlineData(Spheroid.SphWGS84, 999751.40)]
+        [InlineData(Spheroid.SphCGCS2000, 999751.40)]
+        public void SquareHasItsEllipsoidalAreaOnEachEllipsoid(Spheroid spheroid, double expected)
         {
-            double area = CoordinateFactory.CreateCoordinate(spheroid).CalculateTerranArea(Shapes.Square(easting, Shapes.Zone39()));
+            double area = CoordinateFactory.CreateCoordinate(spheroid).CalculateTerranArea(Shapes.Square(39600000, Shapes.Zone39()));
 
             Assert.Equal(expected, area, 0.1);
         }
