@@ -17,7 +17,7 @@ namespace GaussCalculateLibrary
         {
             get
             {
-                return LisCoordinate();
+                return BuildListCoordinateReference();
             }           
         }
 
@@ -25,7 +25,7 @@ namespace GaussCalculateLibrary
         /// Builds 21 three-degree zones, central meridians 75 to 135, given WKIDs 4513 to 4533 in
         /// order. E.g. the fifth zone has meridian 87 and WKID 4517.
         /// </summary>
-        private static List<CoordinateReferenceMapping> LisCoordinate()
+        private static List<CoordinateReferenceMapping> BuildListCoordinateReference()
         {
             try
             {
@@ -36,13 +36,13 @@ namespace GaussCalculateLibrary
                 List<CoordinateReferenceMapping> tmpListCoordinateReference = new List<CoordinateReferenceMapping>();
                 int WKIDkey = 0;
                 // The loop bound 46 is exclusive, so the last meridian is 45 * 3 = 135.
-                for (int CentralMeridian = 25; CentralMeridian < 46; CentralMeridian++)
+                for (int ZoneNumber = 25; ZoneNumber < 46; ZoneNumber++)
                 {
                     #region
                     CoordinateReferenceMapping coordinateReferenceMapping = new CoordinateReferenceMapping()
                     {
                         WKID = 4513 + WKIDkey,
-                        Central_Meridian = CentralMeridian * 3,
+                        Central_Meridian = ZoneNumber * 3,
                         DK = 3
                     };
                     WKIDkey++;

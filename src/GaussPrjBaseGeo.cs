@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Geometry;
-using GaussCalculateLibrary;
 using System.Runtime.InteropServices;
 
 namespace GaussCalculateLibrary
@@ -52,7 +51,7 @@ namespace GaussCalculateLibrary
                     throw new Exception("计算椭球面积时未找到图形球面坐标参考对应的投影坐标参考信息");
                 }
                 //突破ArcEngine对三度投影面积计算误差，先转到投影空间再计算
-                g.Project(CreteSpatialReference(referenceMapping.WKID));
+                g.Project(CreateSpatialReference(referenceMapping.WKID));
                 ICoordinate coordinate = CoordinateFactory.CreateCoordinate(Spheroid.SphCGCS2000);
                 double area = coordinate.CalculateTerranArea(g);
                 return area;
@@ -148,13 +147,13 @@ namespace GaussCalculateLibrary
             L = 0;
         }
 
-        private static ISpatialReference CreteSpatialReference(int WKID)
+        private static ISpatialReference CreateSpatialReference(int WKID)
         {
-            ISpatialReferenceFactory2 m_spatialReferenceFactory2 = null;
+            ISpatialReferenceFactory2 spatialReferenceFactory = null;
             try
             {
-                m_spatialReferenceFactory2 = new SpatialReferenceEnvironmentClass();
-                return m_spatialReferenceFactory2.CreateSpatialReference(WKID);
+                spatialReferenceFactory = new SpatialReferenceEnvironmentClass();
+                return spatialReferenceFactory.CreateSpatialReference(WKID);
             }
             catch (Exception exp)
             {
@@ -162,10 +161,10 @@ namespace GaussCalculateLibrary
             }
             finally
             {
-                if (m_spatialReferenceFactory2 != null && Marshal.IsComObject(m_spatialReferenceFactory2))
+                if (spatialReferenceFactory != null && Marshal.IsComObject(spatialReferenceFactory))
                 {
                     // Releases the COM factory each call so it is not held until finalization.
-                    Marshal.ReleaseComObject((object)m_spatialReferenceFactory2);
+                    Marshal.ReleaseComObject(spatialReferenceFactory);
                 }
             }
         }
