@@ -64,11 +64,11 @@ namespace GaussCalculateLibrary
 
                 decimal AllArea = 0;
 
-                decimal TopArea = 0;
+                decimal PartArea = 0;
 
-                decimal TearArea = 0;
+                decimal dDH = 0;
 
-                string TearAreaOffset = "";
+                string sDH = "";
 
                 ISpatialReference pSpatialReference = pGeometry.SpatialReference;
                 // Missing, unknown, geographic or other unprojected references return -1 rather
@@ -92,53 +92,51 @@ namespace GaussCalculateLibrary
                 // characters leaves "39".
                 if (FalseEasting > 500000)
                 {
-                    TearAreaOffset = Convert.ToString((int)FalseEasting);
-                    TearAreaOffset = TearAreaOffset.Substring(0, TearAreaOffset.Length - 6);
+                    sDH = Convert.ToString((int)FalseEasting);
+                    sDH = sDH.Substring(0, sDH.Length - 6);
                 }
-                IGeometryCollection pGpGeometryCollection = pGeometry as IGeometryCollection;
-                if (pGpGeometryCollection != null)
+                IGeometryCollection pGeometryCollection = pGeometry as IGeometryCollection;
+                if (pGeometryCollection != null)
                 {
                     int i, geoCount;
-                    geoCount = pGpGeometryCollection.GeometryCount;
+                    geoCount = pGeometryCollection.GeometryCount;
                     for (i = 0; i < geoCount; i++)
                     {
-                        pPointCollection = (pGpGeometryCollection.get_Geometry(i) as IPointCollection);
+                        pPointCollection = (pGeometryCollection.get_Geometry(i) as IPointCollection);
 
-                        double XPoints = pPointCollection.get_Point(0).X;
+                        double FirstX = pPointCollection.get_Point(0).X;
 
                         // An integer easting of at most 6 digits means the coordinates carry no
                         // zone prefix. Zone 0 is then passed, so only the 500000 offset is
                         // removed.
-                        if (((int)XPoints).ToString().Length <= 6)
+                        if (((int)FirstX).ToString().Length <= 6)
                         {
-                            TopArea = CalcEllipseArea(pPointCollection, CenterLongitude, 0);
+                            PartArea = CalcEllipseArea(pPointCollection, CenterLongitude, 0);
                         }
                         else
                         {
-                            if (((int)XPoints).ToString().Length > 6)
+                            if (((int)FirstX).ToString().Length > 6)
                             {
                                 try
                                 {
-                                    // The zone comes from the false easting. TearAreaOffset stays
+                                    // The zone comes from the false easting. sDH stays
                                     // empty when the false easting has no prefix, so this parse
                                     // fails and the zone is read from the point below.
-                                    TearArea = Convert.ToDecimal(TearAreaOffset);
+                                    dDH = Convert.ToDecimal(sDH);
                                 }
                                 catch
                                 {
                                     // Fallback: take the zone from the first point's own easting.
                                     // For example, 39512345 becomes "39512345", and dropping the
                                     // last 6 digits gives 39.
-                                    int XPoints1 = (int)XPoints;
-                                    int pLen = (int)XPoints;
-                                    TearArea = Convert.ToDecimal(XPoints1.ToString().Substring(0, pLen.ToString().Length - 6));
+                                    dDH = Convert.ToDecimal(((int)FirstX).ToString().Substring(0, ((int)FirstX).ToString().Length - 6));
                                 }
-                                TopArea = CalcEllipseArea(pPointCollection, CenterLongitude, TearArea);
+                                PartArea = CalcEllipseArea(pPointCollection, CenterLongitude, dDH);
                             }
                         }
                         // Each part's signed area is added as it stands. Rings of opposite
                         // orientation therefore cancel against each other rather than add.
-                        AllArea = AllArea + TopArea;
+                        AllArea = AllArea + PartArea;
                     }
                 }
                 else
@@ -147,31 +145,28 @@ namespace GaussCalculateLibrary
                     // Otherwise the get_Point call below throws on null.
                     pPointCollection = (pGeometry as IPointCollection);
 
-                    double XPoints = pPointCollection.get_Point(0).X;
+                    double FirstX = pPointCollection.get_Point(0).X;
 
-                    if (((int)XPoints).ToString().Length <= 6)
+                    if (((int)FirstX).ToString().Length <= 6)
                     {
-                        TopArea = CalcEllipseArea(pPointCollection, CenterLongitude, 0);
+                        PartArea = CalcEllipseArea(pPointCollection, CenterLongitude, 0);
                     }
                     else
                     {
-                        if (((int)XPoints).ToString().Length > 6)
+                        if (((int)FirstX).ToString().Length > 6)
                         {
                             try
                             {
-                                TearArea = Convert.ToDecimal(TearAreaOffset);
+                                dDH = Convert.ToDecimal(sDH);
                             }
                             catch
                             {
-                                int XPoints1 = (int)XPoints;
-                                int pLen = (int)XPoints;
-
-                                TearArea = Convert.ToDecimal(XPoints1.ToString().Substring(0, pLen.ToString().Length - 6));
+                                dDH = Convert.ToDecimal(((int)FirstX).ToString().Substring(0, ((int)FirstX).ToString().Length - 6));
                             }
-                            TopArea = CalcEllipseArea(pPointCollection, CenterLongitude, TearArea);
+                            PartArea = CalcEllipseArea(pPointCollection, CenterLongitude, dDH);
                         }
                     }
-                    AllArea = AllArea + TopArea;
+                    AllArea = AllArea + PartArea;
                 }
                 // The absolute value makes the result independent of ring direction. Only the sign
                 // of the total is dropped.
