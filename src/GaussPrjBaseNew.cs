@@ -238,7 +238,7 @@ namespace GaussCalculateLibrary
         public decimal TrapeziaAreawWithPoint(decimal x1, decimal y1, decimal x2, decimal y2,
                                               decimal CenterL, decimal DH)
         {
-            decimal dArea = (decimal)0.0;
+            decimal dArea = 0;
 
             decimal B1 = 0;
             decimal L1 = 0;
@@ -248,26 +248,26 @@ namespace GaussCalculateLibrary
 
             // Length of the edge in projected metres. A zero-length edge adds nothing and avoids a
             // division by zero below.
-            double dD = Math.Sqrt(Convert.ToDouble((x1 - x2) * (x1 - x2) +
+            double dLength = Math.Sqrt(Convert.ToDouble((x1 - x2) * (x1 - x2) +
                                                     (y1 - y2) * (y1 - y2)));
 
-            if (dD <= 0)
+            if (dLength <= 0)
             {
                 return dArea;
             }
 
             // The edge is cut into pieces of at most 70 m, so the straight-line-to-curve error of
             // each strip stays small. For example, 150 m gives ceil(2.14) = 3 pieces of 50 m.
-            int i1 = Convert.ToInt32(Math.Ceiling(dD / 70));
-            decimal dLenthX = (x2 - x1) / i1;
-            decimal dLenthY = (y2 - y1) / i1;
+            int iPieces = Convert.ToInt32(Math.Ceiling(dLength / 70));
+            decimal dLengthX = (x2 - x1) / iPieces;
+            decimal dLengthY = (y2 - y1) / iPieces;
 
-            for (int i = 0; i < i1; i++)
+            for (int i = 0; i < iPieces; i++)
             {
                 // The arguments are swapped on purpose. ArcObjects X is the easting, but
                 // ComputeXYGeo expects x as northing and y as easting.
-                ComputeXYGeo((y1 + (decimal)i * dLenthY).RoundWithZero(4), (x1 + (decimal)i * dLenthX).RoundWithZero(4), out B1, out L1, CenterL, DH);
-                ComputeXYGeo((y1 + ((decimal)i + 1) * dLenthY).RoundWithZero(4), (x1 + ((decimal)i + 1) * dLenthX).RoundWithZero(4), out B2, out L2, CenterL, DH);
+                ComputeXYGeo((y1 + i * dLengthY).RoundWithZero(4), (x1 + i * dLengthX).RoundWithZero(4), out B1, out L1, CenterL, DH);
+                ComputeXYGeo((y1 + (i + 1) * dLengthY).RoundWithZero(4), (x1 + (i + 1) * dLengthX).RoundWithZero(4), out B2, out L2, CenterL, DH);
 
                 // ComputeXYGeo returns arc-seconds. Dividing by 3600 gives degrees, which are then
                 // converted to radians for TrapeziaArea.
@@ -295,7 +295,7 @@ namespace GaussCalculateLibrary
         /// <returns></returns>
         public decimal TrapeziaArea(decimal B1, decimal L1, decimal B2, decimal L2)
         {
-            decimal dArea = (decimal)0.0;
+            decimal dArea = 0;
 
             // The sum of longitudes (not their difference) is used: the strip runs from longitude
             // 0 to the edge. These reference strips cancel when a closed ring is summed.
@@ -310,10 +310,10 @@ namespace GaussCalculateLibrary
             // This is a series in odd multiples of half the latitude step, with coefficients
             // ParamA..ParamE from the subclass. All inputs must be in radians.
             subExpress[0] = ParamA * Convert.ToDecimal(Math.Sin(Convert.ToDouble(HalfB))) * cosAveBArc;
-            subExpress[1] = ParamB * Convert.ToDecimal(Math.Sin(Convert.ToDouble((decimal)3.0 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble((decimal)3.0 * AveB)));
-            subExpress[2] = ParamC * Convert.ToDecimal(Math.Sin(Convert.ToDouble((decimal)5.0 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble((decimal)5.0 * AveB)));
-            subExpress[3] = ParamD * Convert.ToDecimal(Math.Sin(Convert.ToDouble((decimal)7.0 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble((decimal)7.0 * AveB)));
-            subExpress[4] = ParamE * Convert.ToDecimal(Math.Sin(Convert.ToDouble((decimal)9.0 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble((decimal)9.0 * AveB)));
+            subExpress[1] = ParamB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(3 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(3 * AveB)));
+            subExpress[2] = ParamC * Convert.ToDecimal(Math.Sin(Convert.ToDouble(5 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(5 * AveB)));
+            subExpress[3] = ParamD * Convert.ToDecimal(Math.Sin(Convert.ToDouble(7 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(7 * AveB)));
+            subExpress[4] = ParamE * Convert.ToDecimal(Math.Sin(Convert.ToDouble(9 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(9 * AveB)));
 
             // The result is in square metres because bRadius is in metres.
             dArea = 2 * bRadius * bRadius * HalfL * (subExpress[0] - subExpress[1] + subExpress[2] - subExpress[3] + subExpress[4]);
@@ -332,7 +332,7 @@ namespace GaussCalculateLibrary
                 {
                     return 0;
                 }
-                decimal dArea = (decimal)0.0;
+                decimal dArea = 0;
 
                 IPoint TmpPointFrom = null;
                 IPoint TmpPointTo = null;
@@ -367,7 +367,7 @@ namespace GaussCalculateLibrary
         {
             decimal dArea = 0;
 
-            // Longitude is in degrees. Multiplying by 60 and then by Pi/21600 on line 343 turns it
+            // Longitude is in degrees. Multiplying by 60 and then by Pi/21600 below turns it
             // into radians: 60·Pi/21600 = Pi/360, applied to the sum (L1+L2).
             decimal HalfL = (L2 + L1) / 2 * 60;
             decimal HalfB = (B2 - B1) / 2;
@@ -377,10 +377,10 @@ namespace GaussCalculateLibrary
 
             decimal cosAveBArc = Convert.ToDecimal(Math.Cos(Convert.ToDouble(AveB)));
             subExpress[0] = ParamA * cosAveBArc * Convert.ToDecimal(Math.Sin(Convert.ToDouble(HalfB)));
-            subExpress[1] = ParamB * Convert.ToDecimal(Math.Sin(Convert.ToDouble((decimal)3.0 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble((decimal)3.0 * AveB)));
-            subExpress[2] = ParamC * Convert.ToDecimal(Math.Sin(Convert.ToDouble((decimal)5.0 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble((decimal)5.0 * AveB)));
-            subExpress[3] = ParamD * Convert.ToDecimal(Math.Sin(Convert.ToDouble((decimal)7.0 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble((decimal)7.0 * AveB)));
-            subExpress[4] = ParamE * Convert.ToDecimal(Math.Sin(Convert.ToDouble((decimal)9.0 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble((decimal)9.0 * AveB)));
+            subExpress[1] = ParamB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(3 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(3 * AveB)));
+            subExpress[2] = ParamC * Convert.ToDecimal(Math.Sin(Convert.ToDouble(5 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(5 * AveB)));
+            subExpress[3] = ParamD * Convert.ToDecimal(Math.Sin(Convert.ToDouble(7 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(7 * AveB)));
+            subExpress[4] = ParamE * Convert.ToDecimal(Math.Sin(Convert.ToDouble(9 * HalfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(9 * AveB)));
 
             dArea = 4 * bRadius * bRadius * HalfL * Pi / 21600 * (subExpress[0] - subExpress[1] + subExpress[2] - subExpress[3] + subExpress[4]);
 
@@ -400,19 +400,19 @@ namespace GaussCalculateLibrary
         {
             // Removes the 500000 false easting and the zone prefix. For example, y = 39512345.6
             // with DH = 39 gives l = 12345.6 m.
-            decimal l = y - new decimal(500000) - DH * new decimal(1000000);
+            decimal l = y - 500000 - DH * 1000000;
             //System.Math.Sin()函数参数以弧度为单位
-            decimal tempDou = k0 * x;
+            decimal BfX = k0 * x;
             // k0 turns the northing in metres into an approximate latitude in radians. The k1..k4
             // series then corrects it to the footpoint latitude Bf. The subclass must set the k
             // values for its ellipsoid.
-            decimal tempSin = Convert.ToDecimal(Math.Sin(Convert.ToDouble(tempDou)));
-            decimal Bf = tempDou + (Convert.ToDecimal(Math.Cos(Convert.ToDouble(tempDou)))) * (k1 * tempSin - k2 * tempSin * tempSin * tempSin + k3 * tempSin * tempSin * tempSin * tempSin * tempSin - k4 * tempSin * tempSin * tempSin * tempSin * tempSin * tempSin * tempSin);
+            decimal tempSin = Convert.ToDecimal(Math.Sin(Convert.ToDouble(BfX)));
+            decimal Bf = BfX + (Convert.ToDecimal(Math.Cos(Convert.ToDouble(BfX)))) * (k1 * tempSin - k2 * tempSin * tempSin * tempSin + k3 * tempSin * tempSin * tempSin * tempSin * tempSin - k4 * tempSin * tempSin * tempSin * tempSin * tempSin * tempSin * tempSin);
             decimal tempTan = Convert.ToDecimal(Math.Tan(Convert.ToDouble(Bf)));
             decimal u12 = Convert.ToDecimal(Math.Cos(Convert.ToDouble(Bf))) * ParaE2 * Convert.ToDecimal(Math.Cos(Convert.ToDouble(Bf)));
             decimal tempV = Convert.ToDecimal(Math.Sqrt(Convert.ToDouble(1 + u12)));
-            decimal AfterA = aRadius * aRadius / bRadius;
-            decimal tempN = AfterA / tempV;
+            decimal CurveRadius = aRadius * aRadius / bRadius;
+            decimal tempN = CurveRadius / tempV;
             // Bm is the distance from the meridian divided by the radius of curvature. The series
             // below is in powers of this small ratio.
             decimal Bm = l / tempN;
@@ -442,16 +442,16 @@ namespace GaussCalculateLibrary
         {
             // Same as ComputeXYGeo, except that B and L come out in degrees instead of
             // arc-seconds.
-            decimal l = y - new decimal(500000) - DH * new decimal(1000000);
+            decimal l = y - 500000 - DH * 1000000;
             //System.Math.Sin()函数参数以弧度为单位
-            decimal tempDou = k0 * x;
-            decimal tempSin = Convert.ToDecimal(Math.Sin(Convert.ToDouble(tempDou)));
-            decimal Bf = tempDou + (Convert.ToDecimal(Math.Cos(Convert.ToDouble(tempDou)))) * (k1 * tempSin - k2 * tempSin * tempSin * tempSin + k3 * tempSin * tempSin * tempSin * tempSin * tempSin - k4 * tempSin * tempSin * tempSin * tempSin * tempSin * tempSin * tempSin);
+            decimal BfX = k0 * x;
+            decimal tempSin = Convert.ToDecimal(Math.Sin(Convert.ToDouble(BfX)));
+            decimal Bf = BfX + (Convert.ToDecimal(Math.Cos(Convert.ToDouble(BfX)))) * (k1 * tempSin - k2 * tempSin * tempSin * tempSin + k3 * tempSin * tempSin * tempSin * tempSin * tempSin - k4 * tempSin * tempSin * tempSin * tempSin * tempSin * tempSin * tempSin);
             decimal tempTan = Convert.ToDecimal(Math.Tan(Convert.ToDouble(Bf)));
             decimal u12 = Convert.ToDecimal(Math.Cos(Convert.ToDouble(Bf))) * ParaE2 * Convert.ToDecimal(Math.Cos(Convert.ToDouble(Bf)));
             decimal tempV = Convert.ToDecimal(Math.Sqrt(Convert.ToDouble(1 + u12)));
-            decimal AfterA = aRadius * aRadius / bRadius;
-            decimal tempN = AfterA / tempV;
+            decimal CurveRadius = aRadius * aRadius / bRadius;
+            decimal tempN = CurveRadius / tempV;
             decimal Bm = l / tempN;
             decimal tempV2 = tempV * tempTan * tempV;
             decimal tempTan2 = tempTan * tempTan;
@@ -490,7 +490,7 @@ namespace GaussCalculateLibrary
         /// <returns></returns>
         public decimal TransDegreeToArc(decimal degree)
         {
-            return degree * Pi / (decimal)180.0;
+            return degree * Pi / 180;
         }
     }
 }
