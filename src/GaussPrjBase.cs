@@ -174,25 +174,25 @@ namespace GaussCalculateLibrary
         /// <returns></returns>
         public decimal TrapeziaArea(decimal B, decimal L, decimal B1, decimal L1)
         {
-            decimal DelaL = 0;
+            decimal H = 0;
             decimal s = 0;
-            decimal DelaB = 0;
             decimal BAvg = 0;
-            DelaL = (L1 + L) / 2;
-            DelaB = (B1 + B) / 2;    //计算中间纬度
-            BAvg = (B1 - B) / 2;
+            decimal b = 0;
+            H = (L1 + L) / 2;
+            BAvg = (B1 + B) / 2;    //计算中间纬度
+            b = (B1 - B) / 2;
             decimal[] cos_2X = new decimal[5] { 0, 0, 0, 0, 0 };
             // dX is 2b²·mean L; the series terms below use mean latitude and half the latitude
             // difference.
-            decimal dX = 2 * bRadius * DelaL * bRadius;
-            decimal dCOSX = System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(DelaB)));
-            decimal dSINX = System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(BAvg)));
+            decimal dX = 2 * bRadius * H * bRadius;
+            decimal dCOSX = System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(BAvg)));
+            decimal dSINX = System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(b)));
             {
                 cos_2X[0] = dX * ParamA * dCOSX * dSINX;
-                cos_2X[1] = dX * ParamB * System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(3 * BAvg))) * System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(3 * DelaB)));
-                cos_2X[2] = dX * ParamC * System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(5 * BAvg))) * System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(5 * DelaB)));
-                cos_2X[3] = dX * ParamD * System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(7 * BAvg))) * System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(7 * DelaB)));
-                cos_2X[4] = dX * ParamE * System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(9 * BAvg))) * System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(9 * DelaB)));
+                cos_2X[1] = dX * ParamB * System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(3 * b))) * System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(3 * BAvg)));
+                cos_2X[2] = dX * ParamC * System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(5 * b))) * System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(5 * BAvg)));
+                cos_2X[3] = dX * ParamD * System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(7 * b))) * System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(7 * BAvg)));
+                cos_2X[4] = dX * ParamE * System.Convert.ToDecimal(Math.Sin(System.Convert.ToDouble(9 * b))) * System.Convert.ToDecimal(Math.Cos(System.Convert.ToDouble(9 * BAvg)));
             }
             s = cos_2X[0] - cos_2X[1] + cos_2X[2] - cos_2X[3] + cos_2X[4];
             return s;
@@ -243,17 +243,16 @@ namespace GaussCalculateLibrary
             N = System.Convert.ToDecimal(System.Math.Sqrt(System.Convert.ToDouble(1.0M + V2)));
             // a²/b is the polar curvature radius; J scales the easting offset into the series
             // variable.
-            tf = System.Convert.ToDecimal(this.aRadius * this.aRadius / this.bRadius);
+            tf = this.aRadius * this.aRadius / this.bRadius;
             J = tf / N;
             y1 = y1 / J;
             decimal tmpNt = N * t * N;
-            decimal tmpy1 = y1;
-            B = bf - tmpy1 * tmpNt * tmpy1 / 2
-                + (5 + 3 * t * t + V2 - 9 * V2 * t * t) * tmpy1 * tmpNt * tmpy1 * tmpy1 * tmpy1 / 24
-                - (61 + 90 * t * t + 45 * t * t * t * t) * tmpy1 * tmpNt * tmpy1 * tmpy1 * tmpy1 * tmpy1 * tmpy1 / 720;
+            B = bf - y1 * tmpNt * y1 / 2
+                + (5 + 3 * t * t + V2 - 9 * V2 * t * t) * y1 * tmpNt * y1 * y1 * y1 / 24
+                - (61 + 90 * t * t + 45 * t * t * t * t) * y1 * tmpNt * y1 * y1 * y1 * y1 * y1 / 720;
             decimal tmpcos = 1 / System.Convert.ToDecimal(System.Math.Cos(System.Convert.ToDouble(bf)));
-            L = tmpcos * tmpy1 - (1 + 2 * t * t + V2) * tmpcos * tmpy1 * tmpy1 * tmpy1 / 6
-                + (5 + 28 * t * t + 24 * t * t * t * t + 6 * V2 + 8 * V2 * t * t) * tmpcos * tmpy1 * tmpy1 * tmpy1 * tmpy1 * tmpy1 / 120 + center;
+            L = tmpcos * y1 - (1 + 2 * t * t + V2) * tmpcos * y1 * y1 * y1 / 6
+                + (5 + 28 * t * t + 24 * t * t * t * t + 6 * V2 + 8 * V2 * t * t) * tmpcos * y1 * y1 * y1 * y1 * y1 / 120 + center;
         }
 
         /// <summary>
@@ -265,9 +264,9 @@ namespace GaussCalculateLibrary
         {
             // Seconds per radian; the method name says degree but the output is arc-seconds,
             // rounded to 6 places.
-            decimal radis = 206264.8062471M;
-            decimal degree = arc * radis;
-            return Decimal.Round(degree,6);
+            decimal secondsPerRadian = 206264.8062471M;
+            decimal seconds = arc * secondsPerRadian;
+            return Decimal.Round(seconds,6);
         }
 
         /// <summary>
