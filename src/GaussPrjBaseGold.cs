@@ -46,25 +46,25 @@ namespace GaussCalculateLibrary
         {
             try
             {
-                var vPointColle = pGeometry as IGeometryCollection;
+                var vGeometryColle = pGeometry as IGeometryCollection;
                 IPointCollection pPointColle = null;
                 decimal area = 0M;
                 // 椭球面积
                 decimal subArea = 0M;// 椭球面积
-                ISpatialReference pProjectedCoordinateSystem = pGeometry.SpatialReference;
+                ISpatialReference pSpatialReference = pGeometry.SpatialReference;
                 // Returns -1 as a sentinel for a missing, unknown or projected spatial reference, as
                 // the points are read as degrees of longitude and latitude. Callers must test for it,
                 // because a real area is never negative after Math.Abs.
-                if (pProjectedCoordinateSystem == null || pProjectedCoordinateSystem is UnknownCoordinateSystemClass ||
-                    pProjectedCoordinateSystem.Name.ToUpper() == "UNKNOWN" || pProjectedCoordinateSystem is IProjectedCoordinateSystem)
+                if (pSpatialReference == null || pSpatialReference is UnknownCoordinateSystemClass ||
+                    pSpatialReference.Name.ToUpper() == "UNKNOWN" || pSpatialReference is IProjectedCoordinateSystem)
                     return -1;
                 //计算多部件
-                if (vPointColle != null)
+                if (vGeometryColle != null)
                 {
-                    int iCount = vPointColle.GeometryCount;
+                    int iCount = vGeometryColle.GeometryCount;
                     for (int i = 0; i < iCount; i++)
                     {
-                        pPointColle = vPointColle.get_Geometry(i) as IPointCollection;
+                        pPointColle = vGeometryColle.get_Geometry(i) as IPointCollection;
                         subArea = this.CalcTFArea(pPointColle);
                         area += subArea;
                     }
@@ -98,8 +98,8 @@ namespace GaussCalculateLibrary
             try
             {
                 decimal TAreaAll = 0.0M;
-                IPoint pBeforPoint = null;
-                IPoint ApAfterP = null;
+                IPoint pBeforePoint = null;
+                IPoint pAfterPoint = null;
                 //遍历点集合,计算每一个三角形的面积
                 int iPoints = PointCollection.PointCount;
                 // The loop runs over n-1 consecutive pairs and never pairs the last point with the
@@ -107,9 +107,9 @@ namespace GaussCalculateLibrary
                 // edge's strip is left out.
                 for (int j = 0; j < iPoints - 1; j++)
                 {
-                    pBeforPoint = PointCollection.get_Point(j);
-                    ApAfterP = PointCollection.get_Point(j + 1);
-                    TAreaAll += TrapeziaAreawWithPoint(Convert.ToDecimal(pBeforPoint.Y), Convert.ToDecimal(pBeforPoint.X), Convert.ToDecimal(ApAfterP.Y), Convert.ToDecimal(ApAfterP.X));
+                    pBeforePoint = PointCollection.get_Point(j);
+                    pAfterPoint = PointCollection.get_Point(j + 1);
+                    TAreaAll += TrapeziaAreawWithPoint(Convert.ToDecimal(pBeforePoint.Y), Convert.ToDecimal(pBeforePoint.X), Convert.ToDecimal(pAfterPoint.Y), Convert.ToDecimal(pAfterPoint.X));
                 }
                 return TAreaAll;
             }
@@ -149,18 +149,18 @@ namespace GaussCalculateLibrary
         {
             decimal area = 0; //保留面积值
             decimal averageL = (L2 + L1) / 2 - 0;  //平均经度
-            decimal averageB = (B2 - B1) / 2; //平均纬度值的一半
-            decimal sumB = (B2 + B1) / 2; //经纬范围
+            decimal halfB = (B2 - B1) / 2; //平均纬度值的一半
+            decimal aveB = (B2 + B1) / 2; //经纬范围
             decimal[] temparea = new decimal[5]; //临时值
-            decimal tempB = Convert.ToDecimal(Math.Cos(Convert.ToDouble(sumB)));
+            decimal tempB = Convert.ToDecimal(Math.Cos(Convert.ToDouble(aveB)));
 
-            temparea[0] = this.ParamA * tempB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(averageB)));
+            temparea[0] = this.ParamA * tempB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(halfB)));
             // Each odd multiple (3, 5, 7, 9) pairs sin of half the latitude difference with cos of
             // the mean latitude. Keep the multipliers matched between the two factors.
-            temparea[1] = this.ParamB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(3.0M * averageB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(3.0M * sumB)));
-            temparea[2] = this.ParamC * Convert.ToDecimal(Math.Sin(Convert.ToDouble(5.0M * averageB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(5.0M * sumB)));
-            temparea[3] = this.ParamD * Convert.ToDecimal(Math.Sin(Convert.ToDouble(7.0M * averageB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(7.0M * sumB)));
-            temparea[4] = this.ParamE * Convert.ToDecimal(Math.Sin(Convert.ToDouble(9.0M * averageB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(9.0M * sumB)));
+            temparea[1] = this.ParamB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(3.0M * halfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(3.0M * aveB)));
+            temparea[2] = this.ParamC * Convert.ToDecimal(Math.Sin(Convert.ToDouble(5.0M * halfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(5.0M * aveB)));
+            temparea[3] = this.ParamD * Convert.ToDecimal(Math.Sin(Convert.ToDouble(7.0M * halfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(7.0M * aveB)));
+            temparea[4] = this.ParamE * Convert.ToDecimal(Math.Sin(Convert.ToDouble(9.0M * halfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(9.0M * aveB)));
             // The five terms alternate in sign, and every Param must be set by a subclass. In this
             // base class they all stay 0, so every area is 0.
             area = 2 * this.bRadius * this.bRadius * averageL * (temparea[0] - temparea[1] + temparea[2] - temparea[3] + temparea[4]);
@@ -183,21 +183,21 @@ namespace GaussCalculateLibrary
                     return 0M;
                 }
                 decimal TAreaAll = 0.0M;
-                IPoint pBeforPoint = null;
-                IPoint ApAfterP = null;
+                IPoint pBeforePoint = null;
+                IPoint pAfterPoint = null;
                 //遍历点集合,计算每一个三角形的面积
                 int iPoints = PointCollection.PointCount;
                 // As in CalcEllipseArea, only n-1 consecutive pairs are summed. A single point
                 // gives zero, and an unclosed ring misses its last edge.
                 for (int j = 0; j < iPoints - 1; j++)
                 {
-                    pBeforPoint = PointCollection.get_Point(j);
-                    ApAfterP = PointCollection.get_Point(j + 1);
+                    pBeforePoint = PointCollection.get_Point(j);
+                    pAfterPoint = PointCollection.get_Point(j + 1);
                     // TFArea gets (next point, current point) in that order, so each edge is
                     // summed with the later vertex as B1/L1; swapping the pair flips the sign of
                     // every strip and so of the total. Y is passed through TransDegreeToArc as
                     // latitude, while X is passed unconverted as the L value.
-                    TAreaAll += TFArea(TransDegreeToArc(Convert.ToDecimal(ApAfterP.Y)), Convert.ToDecimal(ApAfterP.X), TransDegreeToArc(Convert.ToDecimal(pBeforPoint.Y)), Convert.ToDecimal(pBeforPoint.X));
+                    TAreaAll += TFArea(TransDegreeToArc(Convert.ToDecimal(pAfterPoint.Y)), Convert.ToDecimal(pAfterPoint.X), TransDegreeToArc(Convert.ToDecimal(pBeforePoint.Y)), Convert.ToDecimal(pBeforePoint.X));
                 }
                 return TAreaAll;
             }
@@ -223,16 +223,16 @@ namespace GaussCalculateLibrary
             // the mean L is Pi/360. Example: a mean L of 1 gives 60 * Pi / 21600 = Pi / 360, about
             // 0.008727.
             decimal averageL = (L2 + L1) / 2 * 60;  //平均经度
-            decimal averageB = (B2 - B1) / 2; //平均纬度值的一半
-            decimal sumB = (B2 + B1) / 2; //经纬范围
+            decimal halfB = (B2 - B1) / 2; //平均纬度值的一半
+            decimal aveB = (B2 + B1) / 2; //经纬范围
             decimal[] temparea = new decimal[5]; //临时值
-            decimal tempB = Convert.ToDecimal(Math.Cos(Convert.ToDouble(sumB)));
+            decimal tempB = Convert.ToDecimal(Math.Cos(Convert.ToDouble(aveB)));
 
-            temparea[0] = this.ParamA * tempB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(averageB)));
-            temparea[1] = this.ParamB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(3.0M * averageB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(3.0M * sumB)));
-            temparea[2] = this.ParamC * Convert.ToDecimal(Math.Sin(Convert.ToDouble(5.0M * averageB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(5.0M * sumB)));
-            temparea[3] = this.ParamD * Convert.ToDecimal(Math.Sin(Convert.ToDouble(7.0M * averageB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(7.0M * sumB)));
-            temparea[4] = this.ParamE * Convert.ToDecimal(Math.Sin(Convert.ToDouble(9.0M * averageB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(9.0M * sumB)));
+            temparea[0] = this.ParamA * tempB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(halfB)));
+            temparea[1] = this.ParamB * Convert.ToDecimal(Math.Sin(Convert.ToDouble(3.0M * halfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(3.0M * aveB)));
+            temparea[2] = this.ParamC * Convert.ToDecimal(Math.Sin(Convert.ToDouble(5.0M * halfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(5.0M * aveB)));
+            temparea[3] = this.ParamD * Convert.ToDecimal(Math.Sin(Convert.ToDouble(7.0M * halfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(7.0M * aveB)));
+            temparea[4] = this.ParamE * Convert.ToDecimal(Math.Sin(Convert.ToDouble(9.0M * halfB))) * Convert.ToDecimal(Math.Cos(Convert.ToDouble(9.0M * aveB)));
             // The summed strips give a signed area whose sign follows the ring's winding
             // direction. The caller takes the absolute value only of the grand total, so multipart
             // rings of opposite winding can cancel rather than add.
