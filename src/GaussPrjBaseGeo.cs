@@ -11,11 +11,11 @@ namespace GaussCalculateLibrary
     /// </summary>
     public class GaussPrjBaseGeo : ICoordinate
     {
-        protected decimal k0 = 157048687472752E-21M;
-        protected decimal k1 = 505250559291393E-17M;
-        protected decimal k2 = 298473350966158E-19M;
-        protected decimal k3 = 241627215981336E-21M;
-        protected decimal k4 = 222241909461273E-23M;
+        protected decimal k0 = 0.000000157048687472752M;
+        protected decimal k1 = 0.00505250559291393M;
+        protected decimal k2 = 0.0000298473350966158M;
+        protected decimal k3 = 0.000000241627215981336M;
+        protected decimal k4 = 0.00000000222241909461273M;
         protected decimal aRadius = 0M;
         protected decimal bRadius = 0M;
 
