@@ -119,9 +119,9 @@ namespace GaussCalculateLibrary
                             {
                                 try
                                 {
-                                    // The zone comes from the false easting. sDH stays
-                                    // empty when the false easting has no prefix, so this parse
-                                    // fails and the zone is read from the point below.
+                                    // The zone comes from the false easting. sDH stays empty
+                                    // when the false easting has no prefix, so this parse fails
+                                    // and the zone is read from the point below.
                                     dDH = Convert.ToDecimal(sDH);
                                 }
                                 catch
